@@ -1,0 +1,23 @@
+using UnityEngine;
+
+public class CS_SetAnimal6Position : MonoBehaviour {
+
+	public Transform returnPos;
+	int pCondition;
+	// Use this for initialization
+	void Start () {
+		pCondition = 0;
+	}
+	
+	// Update is called once per frame
+	void Update () {
+		// Moves once, only on a frame when gWaiCount is exactly 6. If the count skips past 6, the
+		// animal never moves.
+		if (CS_WAI_globals.gWaiCount == 6 && pCondition == 0) {
+			Vector3 position5 = new Vector3 (returnPos.transform.localPosition.x, returnPos.transform.localPosition.y, returnPos.transform.localPosition.z);
+			transform.localPosition = position5;
+
+			pCondition = 1;
+		}
+	}
+}

@@ -1,0 +1,23 @@
+using UnityEngine;
+
+public class CS_SetAnimal8Position : MonoBehaviour {
+
+	public Transform returnPos ;
+	private int pCondition ;
+
+	// Use this for initialization
+	void Start () {
+		pCondition = 0 ;
+	}
+	
+	// Update is called once per frame
+	void Update () {
+		// Runs once, the first frame the match count equals 8; pCondition keeps the piece from
+		// being snapped back on every later frame.
+		if (CS_WAI_globals.gWaiCount == 8 && pCondition == 0 ) {
+			Vector3 ObjTmp = new Vector3 (returnPos.transform.localPosition.x, returnPos.transform.localPosition.y , returnPos.transform.localPosition.z) ; 
+			transform.localPosition = ObjTmp ;
+			pCondition = 1 ;
+		}
+	}
+}

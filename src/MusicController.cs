@@ -14,6 +14,8 @@ public class MusicController : MonoBehaviour {
 	void Update () {
 
 		if(globalCS.gMusicState == 0)
+			BGmusic.Stop();
+		else if(!BGmusic.isPlaying)
 			BGmusic.Play();
 		    
 				

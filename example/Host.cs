@@ -59,6 +59,7 @@ public static class Host {
 			target.SendMessage("OnMouseDrag");
 			Touch(target, other);
 			target.SendMessage("OnMouseUp");
+			Engine.Frame();
 			break;
 		case "touch":
 			Touch(target, other);

@@ -6,7 +6,7 @@ using UnityEngine;
 /// The who-am-I scene: a round spawns one of six silhouette sets with its animals, which come out
 /// one at a time to be dragged onto their silhouettes.
 /// </summary>
-static class Whoami {
+public static class Whoami {
 
 	/// <summary>In the order of CS_dragAnimal's flags and of CS_SetAnimal1Position..18.</summary>
 	public static readonly string[] Animals = { "Cat", "Chicken", "Cow", "Dog", "Donkey", "Duck", "Emu", "Goat", "Goose", "GPig", "HoneyBee", "Horse", "Mouse", "Pig", "Rabbit", "Rooster", "Sheep", "Turkey" };

@@ -188,8 +188,8 @@ namespace UnityEngine {
 	}
 
 	/// <summary>
-	/// Translation only: a position is the parent's position plus the local one. A move is logged,
-	/// but not while a scene is being built.
+	/// Translation only: a position is the parent's position plus the local one. A move that
+	/// shows is logged, but not while a scene is being built.
 	/// </summary>
 	public class Transform : Component {
 		internal Vector3 local;
@@ -210,7 +210,7 @@ namespace UnityEngine {
 		public Vector3 localPosition {
 			get { return local; }
 			set {
-				bool moved = value.x != local.x || value.y != local.y || value.z != local.z;
+				bool moved = value.ToString() != local.ToString();
 				local = value;
 				if (moved && !Engine.building)
 					Engine.Log(name + " moves to " + position);

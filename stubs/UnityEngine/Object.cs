@@ -27,8 +27,8 @@ namespace UnityEngine {
 		}
 
 		/// <summary>
-		/// Copies the object with its children and its components' field values. References that
-		/// point inside the copied tree point at the copies.
+		/// Copies the object with its children and its components' field values; the copies have
+		/// not run yet. References that point inside the copied tree point at the copies.
 		/// </summary>
 		public static Object Instantiate (Object original, Vector3 position, Quaternion rotation) {
 			var copies = new Dictionary<Object, Object>();
@@ -38,7 +38,7 @@ namespace UnityEngine {
 			root.transform.rotation = rotation;
 			foreach (KeyValuePair<Object, Object> pair in copies) {
 				if (pair.Key is GameObject || pair.Key is Transform) continue;
-				for (Type type = pair.Key.GetType(); type != typeof(Component); type = type.BaseType)
+				for (Type type = pair.Key.GetType(); type != typeof(Component) && type != typeof(MonoBehaviour); type = type.BaseType)
 					foreach (FieldInfo field in type.GetFields(BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.DeclaredOnly)) {
 						object value = field.GetValue(pair.Key);
 						field.SetValue(pair.Value, value is Object o && copies.ContainsKey(o) ? copies[o] : value);

@@ -36,6 +36,7 @@ public class CS_AnimalImage : MonoBehaviour {
 
 	void OnMouseExit()
 	{
+		CancelInvoke ("playSound2");
 		audio1.Stop ();
 		audio2.Stop ();
 		anim.SetTrigger ("trigger_exit");

@@ -185,6 +185,10 @@ namespace UnityEngine {
 		public void Invoke (string methodName, float time) {
 			Engine.invokes.Add(new Engine.Invocation { behaviour = this, methodName = methodName, due = Engine.time + time });
 		}
+
+		public void CancelInvoke (string methodName) {
+			Engine.invokes.RemoveAll(i => i.behaviour == this && i.methodName == methodName);
+		}
 	}
 
 	/// <summary>

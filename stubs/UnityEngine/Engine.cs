@@ -125,9 +125,9 @@ namespace UnityEngine {
 
 		/// <summary>A body that stops being kinematic falls onto the floor and touches it once.</summary>
 		static void Fall () {
-			GameObject floor = GameObject.FindWithTag("floor");
 			foreach (Rigidbody2D body in falls.ToList()) {
 				falls.Remove(body);
+				GameObject floor = GameObject.FindWithTag("floor");
 				if (floor == null || body.destroyed || body.isKinematic)
 					continue;
 				Vector3 at = body.transform.position;

@@ -16,11 +16,11 @@ public class CS_Select_Menu1 : MonoBehaviour {
 
 	// Use this for initialization
 	void Start () {
-		AudioSource[] test = GetComponents<AudioSource>();
+		AudioSource[] audios = GetComponents<AudioSource>();
 		// Needs at least three AudioSources on this object, in inspector order; fewer throws here.
-		audio1 = test[0];
-		audio2 = test[1];
-		audio3 = test[2];
+		audio1 = audios[0];
+		audio2 = audios[1];
+		audio3 = audios[2];
 	}
 	
 	// Update is called once per frame

@@ -15,11 +15,11 @@ public class CS_Select_Menu2 : MonoBehaviour {
 
 	// Use this for initialization
 	void Start () {
-		AudioSource[] test = GetComponents<AudioSource>();
+		AudioSource[] audios = GetComponents<AudioSource>();
 		// audio2 is fetched but never played here; the hover sounds use audio3 and audio1.
-		audio1 = test[0];
-		audio2 = test[1];
-		audio3 = test[2];
+		audio1 = audios[0];
+		audio2 = audios[1];
+		audio3 = audios[2];
 		
 	}
 	

@@ -17,11 +17,11 @@ public class CS_Select_Menu3 : MonoBehaviour {
 	
 	// Use this for initialization
 	void Start () {
-		AudioSource[] test = GetComponents<AudioSource>();
+		AudioSource[] audios = GetComponents<AudioSource>();
 		// Start runs after Awake, so anim is already set when these are read.
-		audio1 = test[0];
-		audio2 = test[1];
-		audio3 = test[2];
+		audio1 = audios[0];
+		audio2 = audios[1];
+		audio3 = audios[2];
 	}
 	
 	// Update is called once per frame

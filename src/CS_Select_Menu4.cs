@@ -16,10 +16,10 @@ public class CS_Select_Menu4 : MonoBehaviour {
 	// Use this for initialization
 	void Start () {
 		// Index 2 must exist; the hover sound plays before the looping tile sound.
-		AudioSource[] test = GetComponents<AudioSource>();
-		audio1 = test[0];
-		audio2 = test[1];
-		audio3 = test[2];
+		AudioSource[] audios = GetComponents<AudioSource>();
+		audio1 = audios[0];
+		audio2 = audios[1];
+		audio3 = audios[2];
 		
 	}
 	

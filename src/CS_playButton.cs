@@ -13,11 +13,11 @@ public class CS_playButton : MonoBehaviour {
 
 	// Use this for initialization
 	void Start () {
-		AudioSource[] tmpMusic = GetComponents<AudioSource>() ;
-		snd_whizUp = tmpMusic[ 0 ];
+		AudioSource[] audios = GetComponents<AudioSource>() ;
+		snd_whizUp = audios[ 0 ];
 		// The object needs at least two AudioSources: the first for showing, the second for
 		// hiding.
-		snd_whizDown = tmpMusic[ 1 ];
+		snd_whizDown = audios[ 1 ];
 	}
 	
 	// Update is called once per frame

@@ -16,9 +16,9 @@ public class CS_playButton_WAI : MonoBehaviour {
 
 	// Use this for initialization
 	void Start () {
-		AudioSource[] tmpMusic = GetComponents<AudioSource>() ;
-		snd_whizUp = tmpMusic[ 0 ];
-		snd_whizDown = tmpMusic[ 1 ];
+		AudioSource[] audios = GetComponents<AudioSource>() ;
+		snd_whizUp = audios[ 0 ];
+		snd_whizDown = audios[ 1 ];
 	}
 	
 	// Update is called once per frame

@@ -8,9 +8,9 @@ public class UiControllerCS : MonoBehaviour {
 	// Use this for initialization
 	void Start () {
 		// At least two AudioSources are needed; audio1 is the click sound.
-		AudioSource[] test = GetComponents<AudioSource>();
-		audio1 = test[0];
-		audio2 = test[1];
+		AudioSource[] audios = GetComponents<AudioSource>();
+		audio1 = audios[0];
+		audio2 = audios[1];
 	}
 	
 	public void ClogButton () {

@@ -25,7 +25,7 @@ public class CS_AnimalUIController : MonoBehaviour {
 		AudioSource.PlayClipAtPoint (AnimalName[0], audioTF.transform.position, 0.3f);
 		AudioSource.PlayClipAtPoint (AnimalName[CS_LCglobals.gAnimalIndex], audioTF.transform.position, 1.0f);
 		// The effect spawns at effectTP's x and y, but with this object's z and rotation.
-		var effects = Instantiate (effect, new Vector3 (effectTP.transform.position.x, effectTP.transform.position.y, transform.position.z), transform.rotation) as GameObject;
+		Instantiate (effect, new Vector3 (effectTP.transform.position.x, effectTP.transform.position.y, transform.position.z), transform.rotation);
 	}
 
 	public void previous123button () {
@@ -37,7 +37,7 @@ public class CS_AnimalUIController : MonoBehaviour {
 		}
 		AudioSource.PlayClipAtPoint (AnimalName[0], audioTF.transform.position, 0.3f);
 		AudioSource.PlayClipAtPoint (AnimalName[CS_LCglobals.gAnimalIndex], audioTF.transform.position, 1.0f);
-		var effects = Instantiate (effect, new Vector3 (effectTP.transform.position.x, effectTP.transform.position.y, transform.position.z), transform.rotation) as GameObject;
+		Instantiate (effect, new Vector3 (effectTP.transform.position.x, effectTP.transform.position.y, transform.position.z), transform.rotation);
 	}
 
 	public void BacktoMenu () {

@@ -372,7 +372,7 @@ public class CS_DragPuzzle : MonoBehaviour {
 
 		// Spawns the effect at the piece, plays the match sound and adds one to the count that all
 		// pieces share.
-		GameObject clone7 = Instantiate (effect, new Vector3 (transform.position.x, transform.position.y, transform.position.z ), transform.rotation) as GameObject;
+		Instantiate (effect, transform.position, transform.rotation);
 		snd_match.Play();
 		CS_PuzzleGlobal.gPuzzleCount = CS_PuzzleGlobal.gPuzzleCount + 1;
 		// Because every piece adds to the same count, greater than 11 means the twelfth match.

@@ -452,7 +452,7 @@ public class CS_dragAnimal : MonoBehaviour {
 	/// </summary>
 	void doEffect()
 	{
-		GameObject obj = Instantiate(effect as GameObject, new Vector3(transform.position.x, transform.position.y, transform.position.z), transform.rotation) as GameObject;
+		Instantiate(effect, transform.position, transform.rotation);
 		AudioSource.PlayClipAtPoint (Sound[ 2 ], audioTF.transform.position, 0.3f) ;
 
 		// The count starts at 1 when a round spawns, so the 18th match takes it to 19 and triggers

@@ -38,8 +38,8 @@ public class CS_playButton_WAI : MonoBehaviour {
 			int rndTmp = Random.Range(0, 6) ; // from 0 - 5
 			// The same index picks the silhouette set and its matching animal set; z comes from
 			// this object, not from sp.
-			GameObject dark = Instantiate(darkset[ rndTmp ], new Vector3(sp.transform.position.x, sp.transform.position.y, transform.position.z) , transform.rotation) as GameObject;
-			GameObject wai = Instantiate(waiset[ rndTmp ], new Vector3(sp.transform.position.x, sp.transform.position.y, transform.position.z) , transform.rotation) as GameObject;
+			Instantiate(darkset[ rndTmp ], new Vector3(sp.transform.position.x, sp.transform.position.y, transform.position.z) , transform.rotation);
+			Instantiate(waiset[ rndTmp ], new Vector3(sp.transform.position.x, sp.transform.position.y, transform.position.z) , transform.rotation);
 			
 			// The count starts at 1, not 0; CS_dragAnimal wins when it passes 18.
 			CS_WAI_globals.gWaiCount = 1;

@@ -74,8 +74,7 @@ public class CS_DragPuzzle : MonoBehaviour {
 		// the piece is pinned to ploc every frame. Local positions are copied, so ploc and this
 		// piece need the same parent space to line up.
 		if (CS_PuzzleGlobal.gPuzzleStatus == 2) {
-			Vector3 position5 = new Vector3 (ploc.transform.localPosition.x, ploc.transform.localPosition.y, ploc.transform.localPosition.z);
-			transform.localPosition = position5;
+			transform.localPosition = ploc.transform.localPosition;
 
 		}
 

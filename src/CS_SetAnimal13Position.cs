@@ -14,8 +14,7 @@ public class CS_SetAnimal13Position : MonoBehaviour {
 		// Moves once, only on a frame when gWaiCount is exactly 13. If the count skips past 13,
 		// the animal never moves.
 		if (CS_WAI_globals.gWaiCount == 13 && pCondition == 0) {
-			Vector3 position5 = new Vector3 (returnPos.transform.localPosition.x, returnPos.transform.localPosition.y, returnPos.transform.localPosition.z);
-			transform.localPosition = position5;
+			transform.localPosition = returnPos.transform.localPosition;
 
 			pCondition = 1;
 		}

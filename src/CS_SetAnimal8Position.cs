@@ -15,8 +15,7 @@ public class CS_SetAnimal8Position : MonoBehaviour {
 		// Runs once, the first frame the match count equals 8; pCondition keeps the piece from
 		// being snapped back on every later frame.
 		if (CS_WAI_globals.gWaiCount == 8 && pCondition == 0 ) {
-			Vector3 ObjTmp = new Vector3 (returnPos.transform.localPosition.x, returnPos.transform.localPosition.y , returnPos.transform.localPosition.z) ; 
-			transform.localPosition = ObjTmp ;
+			transform.localPosition = returnPos.transform.localPosition ;
 			pCondition = 1 ;
 		}
 	}

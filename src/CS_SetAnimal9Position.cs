@@ -15,8 +15,7 @@ public class CS_SetAnimal9Position : MonoBehaviour {
 		// Runs once, the first frame the match count equals 9; pCondition stops it from repeating
 		// on later frames.
 		if (CS_WAI_globals.gWaiCount == 9 && pCondition == 0 ) {
-			Vector3 ObjTmp = new Vector3 (returnPos.transform.localPosition.x, returnPos.transform.localPosition.y , returnPos.transform.localPosition.z) ; 
-			transform.localPosition = ObjTmp ;
+			transform.localPosition = returnPos.transform.localPosition ;
 			pCondition = 1 ;
 		}
 	}

@@ -339,110 +339,92 @@ public class CS_dragAnimal : MonoBehaviour {
 
 		if (id1 == 0 && strchk == "wCat") {
 			AudioSource.PlayClipAtPoint (Sound[ 3 ], audioTF.transform.position, 0.5f) ;
-			Vector3 ObjTmp = new Vector3 (returnPos.transform.localPosition.x, returnPos.transform.localPosition.y , returnPos.transform.localPosition.z) ; 
-			transform.localPosition = ObjTmp ;
+			transform.localPosition = returnPos.transform.localPosition ;
 		}
 
 		if (id2 == 0 && strchk == "wChicken") {
 			AudioSource.PlayClipAtPoint (Sound[ 3 ], audioTF.transform.position, 0.5f) ;
-			Vector3 ObjTmp = new Vector3 (returnPos.transform.localPosition.x, returnPos.transform.localPosition.y , returnPos.transform.localPosition.z) ; 
-			transform.localPosition = ObjTmp ;
+			transform.localPosition = returnPos.transform.localPosition ;
 		}
 
 		if (id3 == 0 && strchk == "wCow") {
 			AudioSource.PlayClipAtPoint (Sound[ 3 ], audioTF.transform.position, 0.5f) ;
-			Vector3 ObjTmp = new Vector3 (returnPos.transform.localPosition.x, returnPos.transform.localPosition.y , returnPos.transform.localPosition.z) ; 
-			transform.localPosition = ObjTmp ;
+			transform.localPosition = returnPos.transform.localPosition ;
 		}
 
 		if (id4 == 0 && strchk == "wDog") {
 			AudioSource.PlayClipAtPoint (Sound[ 3 ], audioTF.transform.position, 0.5f) ;
-			Vector3 ObjTmp = new Vector3 (returnPos.transform.localPosition.x, returnPos.transform.localPosition.y , returnPos.transform.localPosition.z) ; 
-			transform.localPosition = ObjTmp ;
+			transform.localPosition = returnPos.transform.localPosition ;
 		}
 
 		if (id5 == 0 && strchk == "wDonkey") {
 			AudioSource.PlayClipAtPoint (Sound[ 3 ], audioTF.transform.position, 0.5f) ;
-			Vector3 ObjTmp = new Vector3 (returnPos.transform.localPosition.x, returnPos.transform.localPosition.y , returnPos.transform.localPosition.z) ; 
-			transform.localPosition = ObjTmp ;
+			transform.localPosition = returnPos.transform.localPosition ;
 		}
 
 		if (id6 == 0 && strchk == "wDuck") {
 			AudioSource.PlayClipAtPoint (Sound[ 3 ], audioTF.transform.position, 0.5f) ;
-			Vector3 ObjTmp = new Vector3 (returnPos.transform.localPosition.x, returnPos.transform.localPosition.y , returnPos.transform.localPosition.z) ; 
-			transform.localPosition = ObjTmp ;
+			transform.localPosition = returnPos.transform.localPosition ;
 		}
 
 		if (id7 == 0 && strchk == "wEmu") {
 			AudioSource.PlayClipAtPoint (Sound[ 3 ], audioTF.transform.position, 0.5f) ;
-			Vector3 ObjTmp = new Vector3 (returnPos.transform.localPosition.x, returnPos.transform.localPosition.y , returnPos.transform.localPosition.z) ; 
-			transform.localPosition = ObjTmp ;
+			transform.localPosition = returnPos.transform.localPosition ;
 		}
 
 		if (id8 == 0 && strchk == "wGoat") {
 			AudioSource.PlayClipAtPoint (Sound[ 3 ], audioTF.transform.position, 0.5f) ;
-			Vector3 ObjTmp = new Vector3 (returnPos.transform.localPosition.x, returnPos.transform.localPosition.y , returnPos.transform.localPosition.z) ; 
-			transform.localPosition = ObjTmp ;
+			transform.localPosition = returnPos.transform.localPosition ;
 		}
 
 		if (id9 == 0 && strchk == "wGoose") {
 			AudioSource.PlayClipAtPoint (Sound[ 3 ], audioTF.transform.position, 0.5f) ;
-			Vector3 ObjTmp = new Vector3 (returnPos.transform.localPosition.x, returnPos.transform.localPosition.y , returnPos.transform.localPosition.z) ; 
-			transform.localPosition = ObjTmp ;
+			transform.localPosition = returnPos.transform.localPosition ;
 		}
 
 		if (id10 == 0 && strchk == "wGPig") {
 			AudioSource.PlayClipAtPoint (Sound[ 3 ], audioTF.transform.position, 0.5f) ;
-			Vector3 ObjTmp = new Vector3 (returnPos.transform.localPosition.x, returnPos.transform.localPosition.y , returnPos.transform.localPosition.z) ; 
-			transform.localPosition = ObjTmp ;
+			transform.localPosition = returnPos.transform.localPosition ;
 		}
 
 		if (id11 == 0 && strchk == "wHoneyBee") {
 			AudioSource.PlayClipAtPoint (Sound[ 3 ], audioTF.transform.position, 0.5f) ;
-			Vector3 ObjTmp = new Vector3 (returnPos.transform.localPosition.x, returnPos.transform.localPosition.y , returnPos.transform.localPosition.z) ; 
-			transform.localPosition = ObjTmp ;
+			transform.localPosition = returnPos.transform.localPosition ;
 		}
 
 		if (id12 == 0 && strchk == "wHorse") {
 			AudioSource.PlayClipAtPoint (Sound[ 3 ], audioTF.transform.position, 0.5f) ;
-			Vector3 ObjTmp = new Vector3 (returnPos.transform.localPosition.x, returnPos.transform.localPosition.y , returnPos.transform.localPosition.z) ; 
-			transform.localPosition = ObjTmp ;
+			transform.localPosition = returnPos.transform.localPosition ;
 		}
 
 		if (id13 == 0 && strchk == "wMouse") {
 			AudioSource.PlayClipAtPoint (Sound[ 3 ], audioTF.transform.position, 0.5f) ;
-			Vector3 ObjTmp = new Vector3 (returnPos.transform.localPosition.x, returnPos.transform.localPosition.y , returnPos.transform.localPosition.z) ; 
-			transform.localPosition = ObjTmp ;
+			transform.localPosition = returnPos.transform.localPosition ;
 		}
 
 		if (id14 == 0 && strchk == "wPig") {
 			AudioSource.PlayClipAtPoint (Sound[ 3 ], audioTF.transform.position, 0.5f) ;
-			Vector3 ObjTmp = new Vector3 (returnPos.transform.localPosition.x, returnPos.transform.localPosition.y , returnPos.transform.localPosition.z) ; 
-			transform.localPosition = ObjTmp ;
+			transform.localPosition = returnPos.transform.localPosition ;
 		}
 
 		if (id15 == 0 && strchk == "wRabbit") {
 			AudioSource.PlayClipAtPoint (Sound[ 3 ], audioTF.transform.position, 0.5f) ;
-			Vector3 ObjTmp = new Vector3 (returnPos.transform.localPosition.x, returnPos.transform.localPosition.y , returnPos.transform.localPosition.z) ; 
-			transform.localPosition = ObjTmp ;
+			transform.localPosition = returnPos.transform.localPosition ;
 		}
 
 		if (id16 == 0 && strchk == "wRooster") {
 			AudioSource.PlayClipAtPoint (Sound[ 3 ], audioTF.transform.position, 0.5f) ;
-			Vector3 ObjTmp = new Vector3 (returnPos.transform.localPosition.x, returnPos.transform.localPosition.y , returnPos.transform.localPosition.z) ; 
-			transform.localPosition = ObjTmp ;
+			transform.localPosition = returnPos.transform.localPosition ;
 		}
 
 		if (id17 == 0 && strchk == "wSheep") {
 			AudioSource.PlayClipAtPoint (Sound[ 3 ], audioTF.transform.position, 0.5f) ;
-			Vector3 ObjTmp = new Vector3 (returnPos.transform.localPosition.x, returnPos.transform.localPosition.y , returnPos.transform.localPosition.z) ; 
-			transform.localPosition = ObjTmp ;
+			transform.localPosition = returnPos.transform.localPosition ;
 		}
 
 		if (id18 == 0 && strchk == "wTurkey") {
 			AudioSource.PlayClipAtPoint (Sound[ 3 ], audioTF.transform.position, 0.5f) ;
-			Vector3 ObjTmp = new Vector3 (returnPos.transform.localPosition.x, returnPos.transform.localPosition.y , returnPos.transform.localPosition.z) ; 
-			transform.localPosition = ObjTmp ;
+			transform.localPosition = returnPos.transform.localPosition ;
 		}
 	}
 

@@ -117,53 +117,53 @@ public class CS_DragPuzzle : MonoBehaviour {
 	void OnMouseDrag() {
 
 
-		var id = name;
+		var piecename = name;
 		// A locked piece ignores dragging, so it cannot be pulled out of its slot.
-		if (id == "piece1") {
+		if (piecename == "piece1") {
 			if (id1 == 0) {
 				positionPiece ();
 			}
-		} else if (id== "piece2") {
+		} else if (piecename== "piece2") {
 			if (id2 == 0) {
 				positionPiece ();
 			}
-		} else if (id== "piece3") {
+		} else if (piecename== "piece3") {
 			if (id3 == 0) {
 				positionPiece ();
 			}
-		} else if (id== "piece4") {
+		} else if (piecename== "piece4") {
 			if (id4 == 0) {
 				positionPiece ();
 			}
-		} else if (id== "piece5") {
+		} else if (piecename== "piece5") {
 			if (id5 == 0) {
 				positionPiece ();
 			}
-		} else if (id== "piece6") {
+		} else if (piecename== "piece6") {
 			if (id6 == 0) {
 				positionPiece ();
 			}
-		} else if (id== "piece7") {
+		} else if (piecename== "piece7") {
 			if (id7 == 0) {
 				positionPiece ();
 			}
-		} else if (id== "piece8") {
+		} else if (piecename== "piece8") {
 			if (id8 == 0) {
 				positionPiece ();
 			}
-		} else if (id== "piece9") {
+		} else if (piecename== "piece9") {
 			if (id9 == 0) {
 				positionPiece ();
 			}
-		} else if (id== "piece10") {
+		} else if (piecename== "piece10") {
 			if (id10 == 0) {
 				positionPiece ();
 			}
-		} else if (id== "piece11") {
+		} else if (piecename== "piece11") {
 			if (id11 == 0) {
 				positionPiece ();
 			}
-		} else if (id== "piece12") {
+		} else if (piecename== "piece12") {
 			if (id12 == 0) {
 				positionPiece ();
 			}
@@ -174,54 +174,54 @@ public class CS_DragPuzzle : MonoBehaviour {
 
 	void OnMouseUp() {
 
-		var id = name;
+		var piecename = name;
 		// Only a piece that is still free drops to the bottom order at 0.7 scale. A locked piece
 		// keeps scale 1.
-		if (id1 == 0 && id == "piece1") {
+		if (id1 == 0 && piecename == "piece1") {
 			sprite.sortingOrder = sortingOrderBottom;
 			transform.localScale = new Vector3 ( 0.7f, 0.7f, 0 );
 		}
-		else if (id2 == 0 && id == "piece2") {
+		else if (id2 == 0 && piecename == "piece2") {
 			sprite.sortingOrder = sortingOrderBottom;
 			transform.localScale = new Vector3 ( 0.7f, 0.7f, 0 );
 		}
-		else if (id3 == 0 && id == "piece3") {
+		else if (id3 == 0 && piecename == "piece3") {
 			sprite.sortingOrder = sortingOrderBottom;
 			transform.localScale = new Vector3 ( 0.7f, 0.7f, 0 );
 		}
-		else if (id4 == 0 && id == "piece4") {
+		else if (id4 == 0 && piecename == "piece4") {
 			sprite.sortingOrder = sortingOrderBottom;
 			transform.localScale = new Vector3 ( 0.7f, 0.7f, 0 );
 		}
-		else if (id5 == 0 && id == "piece5") {
+		else if (id5 == 0 && piecename == "piece5") {
 			sprite.sortingOrder = sortingOrderBottom;
 			transform.localScale = new Vector3 ( 0.7f, 0.7f, 0 );
 		}
-		else if (id6 == 0 && id == "piece6") {
+		else if (id6 == 0 && piecename == "piece6") {
 			sprite.sortingOrder = sortingOrderBottom;
 			transform.localScale = new Vector3 ( 0.7f, 0.7f, 0 );
 		}
-		else if (id7 == 0 && id == "piece7") {
+		else if (id7 == 0 && piecename == "piece7") {
 			sprite.sortingOrder = sortingOrderBottom;
 			transform.localScale = new Vector3 ( 0.7f, 0.7f, 0 );
 		}
-		else if (id8 == 0 && id == "piece8") {
+		else if (id8 == 0 && piecename == "piece8") {
 			sprite.sortingOrder = sortingOrderBottom;
 			transform.localScale = new Vector3 ( 0.7f, 0.7f, 0 );
 		}
-		else if ( id9== 0 && id == "piece9") {
+		else if ( id9== 0 && piecename == "piece9") {
 			sprite.sortingOrder = sortingOrderBottom;
 			transform.localScale = new Vector3 ( 0.7f, 0.7f, 0 );
 		}
-		else if (id10 == 0 && id == "piece10") {
+		else if (id10 == 0 && piecename == "piece10") {
 			sprite.sortingOrder = sortingOrderBottom;
 			transform.localScale = new Vector3 ( 0.7f, 0.7f, 0 );
 		}
-		else if (id11 == 0 && id == "piece11") {
+		else if (id11 == 0 && piecename == "piece11") {
 			sprite.sortingOrder = sortingOrderBottom;
 			transform.localScale = new Vector3 ( 0.7f, 0.7f, 0 );
 		}
-		else if (id12 == 0 && id == "piece12") {
+		else if (id12 == 0 && piecename == "piece12") {
 			sprite.sortingOrder = sortingOrderBottom;
 			transform.localScale = new Vector3 ( 0.7f, 0.7f, 0 );
 		}
@@ -232,12 +232,12 @@ public class CS_DragPuzzle : MonoBehaviour {
 		// Matches count only during play (status 4) and only against colliders tagged "Target".
 		if (col.gameObject.tag == "Target" && CS_PuzzleGlobal.gPuzzleStatus == 4) {
 
-			var topiece = col.name;
+			var slotname = col.name;
 			var piecename = name;
 
 			// The flag check, and setting the flag to 1, make each piece count once even if it
 			// re-enters the slot's trigger.
-			if (topiece == "detect1" && id1 == 0 && piecename == "piece1") {
+			if (slotname == "detect1" && id1 == 0 && piecename == "piece1") {
 				id1 = 1;
 				transform.position = col.transform.position;
 				transform.localRotation = Quaternion.Euler (0, 0, 0);
@@ -247,7 +247,7 @@ public class CS_DragPuzzle : MonoBehaviour {
 				rb.isKinematic = true;
 				doEffect ();
 			}
-			if (topiece == "detect2" && id2 == 0 && piecename == "piece2") {
+			if (slotname == "detect2" && id2 == 0 && piecename == "piece2") {
 				id2 = 1;
 				transform.position = col.transform.position;
 				transform.localRotation = Quaternion.Euler (0, 0, 0);
@@ -256,7 +256,7 @@ public class CS_DragPuzzle : MonoBehaviour {
 				rb.isKinematic = true;
 				doEffect ();
 			}
-			if (topiece == "detect3" && id3 == 0 && piecename == "piece3") {
+			if (slotname == "detect3" && id3 == 0 && piecename == "piece3") {
 				id3 = 1;
 				transform.position = col.transform.position;
 				transform.localRotation = Quaternion.Euler (0, 0, 0);
@@ -265,7 +265,7 @@ public class CS_DragPuzzle : MonoBehaviour {
 				rb.isKinematic = true;
 				doEffect ();
 			}
-			if (topiece == "detect4" && id4 == 0 && piecename == "piece4") {
+			if (slotname == "detect4" && id4 == 0 && piecename == "piece4") {
 				id4 = 1;
 				transform.position = col.transform.position;
 				transform.localRotation = Quaternion.Euler (0, 0, 0);
@@ -274,7 +274,7 @@ public class CS_DragPuzzle : MonoBehaviour {
 				rb.isKinematic = true;
 				doEffect ();
 			}
-			if (topiece == "detect5" && id5 == 0 && piecename == "piece5") {
+			if (slotname == "detect5" && id5 == 0 && piecename == "piece5") {
 				id5 = 1;
 				transform.position = col.transform.position;
 				transform.localRotation = Quaternion.Euler (0, 0, 0);
@@ -283,7 +283,7 @@ public class CS_DragPuzzle : MonoBehaviour {
 				rb.isKinematic = true;
 				doEffect ();
 			}
-			if (topiece == "detect6" && id6 == 0 && piecename == "piece6") {
+			if (slotname == "detect6" && id6 == 0 && piecename == "piece6") {
 				id6 = 1;
 				transform.position = col.transform.position;
 				transform.localRotation = Quaternion.Euler (0, 0, 0);
@@ -292,7 +292,7 @@ public class CS_DragPuzzle : MonoBehaviour {
 				rb.isKinematic = true;
 				doEffect ();
 			}
-			if (topiece == "detect7" && id7 == 0 && piecename == "piece7") {
+			if (slotname == "detect7" && id7 == 0 && piecename == "piece7") {
 				id7 = 1;
 				transform.position = col.transform.position;
 				transform.localRotation = Quaternion.Euler (0, 0, 0);
@@ -301,7 +301,7 @@ public class CS_DragPuzzle : MonoBehaviour {
 				rb.isKinematic = true;
 				doEffect ();
 			}
-			if (topiece == "detect8" && id8 == 0 && piecename == "piece8") {
+			if (slotname == "detect8" && id8 == 0 && piecename == "piece8") {
 				id8 = 1;
 				transform.position = col.transform.position;
 				transform.localRotation = Quaternion.Euler (0, 0, 0);
@@ -310,7 +310,7 @@ public class CS_DragPuzzle : MonoBehaviour {
 				rb.isKinematic = true;
 				doEffect ();
 			}
-			if (topiece == "detect9" && id9 == 0 && piecename == "piece9") {
+			if (slotname == "detect9" && id9 == 0 && piecename == "piece9") {
 				id9 = 1;
 				transform.position = col.transform.position;
 				transform.localRotation = Quaternion.Euler (0, 0, 0);
@@ -319,7 +319,7 @@ public class CS_DragPuzzle : MonoBehaviour {
 				rb.isKinematic = true;
 				doEffect ();
 			}
-			if (topiece == "detect10" && id10 == 0 && piecename == "piece10") {
+			if (slotname == "detect10" && id10 == 0 && piecename == "piece10") {
 				id10 = 1;
 				transform.position = col.transform.position;
 				transform.localRotation = Quaternion.Euler (0, 0, 0);
@@ -328,7 +328,7 @@ public class CS_DragPuzzle : MonoBehaviour {
 				rb.isKinematic = true;
 				doEffect ();
 			}
-			if (topiece == "detect11" && id11 == 0 && piecename == "piece11") {
+			if (slotname == "detect11" && id11 == 0 && piecename == "piece11") {
 				id11 = 1;
 				transform.position = col.transform.position;
 				transform.localRotation = Quaternion.Euler (0, 0, 0);
@@ -337,7 +337,7 @@ public class CS_DragPuzzle : MonoBehaviour {
 				rb.isKinematic = true;
 				doEffect ();
 			}
-			if (topiece == "detect12" && id12 == 0 && piecename == "piece12") {
+			if (slotname == "detect12" && id12 == 0 && piecename == "piece12") {
 				id12 = 1;
 				transform.position = col.transform.position;
 				transform.localRotation = Quaternion.Euler (0, 0, 0);

@@ -53,94 +53,94 @@ public class CS_dragAnimal : MonoBehaviour {
 	{
 		// A piece follows the pointer only while its own flag is still 0, so a placed piece can no
 		// longer be dragged.
-		string strpuzzle = transform.name;
+		string animalName = transform.name;
 
-		if (strpuzzle == "wCat" && id1 == 0) {
+		if (animalName == "wCat" && id1 == 0) {
 			
 			positionPiece();
 		}
 
-		if (strpuzzle == "wChicken" && id2 == 0) {
+		if (animalName == "wChicken" && id2 == 0) {
 			
 			positionPiece();
 		}
 
-		if (strpuzzle == "wCow" && id3 == 0) {
+		if (animalName == "wCow" && id3 == 0) {
 			
 			positionPiece();
 		}
 
-		if (strpuzzle == "wDog" && id4 == 0) {
+		if (animalName == "wDog" && id4 == 0) {
 			
 			positionPiece();
 		}
 
-		if (strpuzzle == "wDonkey" && id5 == 0) {
+		if (animalName == "wDonkey" && id5 == 0) {
 			
 			positionPiece();
 		}
 
-		if (strpuzzle == "wDuck" && id6 == 0) {
+		if (animalName == "wDuck" && id6 == 0) {
 			
 			positionPiece();
 		}
 
-		if (strpuzzle == "wEmu" && id7 == 0) {
+		if (animalName == "wEmu" && id7 == 0) {
 			
 			positionPiece();
 		}
 
-		if (strpuzzle == "wGoat" && id8 == 0) {
+		if (animalName == "wGoat" && id8 == 0) {
 			
 			positionPiece();
 		}
 
-		if (strpuzzle == "wGoose" && id9 == 0) {
+		if (animalName == "wGoose" && id9 == 0) {
 			
 			positionPiece();
 		}
 
-		if (strpuzzle == "wGPig" && id10 == 0) {
+		if (animalName == "wGPig" && id10 == 0) {
 			
 			positionPiece();
 		}
 
-		if (strpuzzle == "wHoneyBee" && id11 == 0) {
+		if (animalName == "wHoneyBee" && id11 == 0) {
 			
 			positionPiece();
 		}
 
-		if (strpuzzle == "wHorse" && id12 == 0) {
+		if (animalName == "wHorse" && id12 == 0) {
 			
 			positionPiece();
 		}
 
-		if (strpuzzle == "wMouse" && id13 == 0) {
+		if (animalName == "wMouse" && id13 == 0) {
 			
 			positionPiece();
 		}
 
-		if (strpuzzle == "wPig" && id14 == 0) {
+		if (animalName == "wPig" && id14 == 0) {
 			
 			positionPiece();
 		}
 
-		if (strpuzzle == "wRabbit" && id15 == 0) {
+		if (animalName == "wRabbit" && id15 == 0) {
 			
 			positionPiece();
 		}
 
-		if (strpuzzle == "wRooster" && id16 == 0) {
+		if (animalName == "wRooster" && id16 == 0) {
 			
 			positionPiece();
 		}
 
-		if (strpuzzle == "wSheep" && id17 == 0) {
+		if (animalName == "wSheep" && id17 == 0) {
 			
 			positionPiece();
 		}
 
-		if (strpuzzle == "wTurkey" && id18 == 0) {
+		if (animalName == "wTurkey" && id18 == 0) {
 			
 			positionPiece();
 		}
@@ -159,11 +159,11 @@ public class CS_dragAnimal : MonoBehaviour {
 		// Only colliders tagged Target count; both names must agree, so a wrong silhouette does
 		// nothing.
 		if (col.gameObject.tag == "Target") {
-			string strc1 = col.name;
-			string strc2 = transform.name;
+			string silhouetteName = col.name;
+			string animalName = transform.name;
 
-			if (strc1 == "dCat")
-			if (id1 == 0 && strc2 == "wCat") {
+			if (silhouetteName == "dCat")
+			if (id1 == 0 && animalName == "wCat") {
 				// The flag is set first, so repeated trigger contacts can't count this match
 				// twice.
 				id1 = 1;
@@ -175,8 +175,8 @@ public class CS_dragAnimal : MonoBehaviour {
 
 			}
 
-			if (strc1 == "dChicken")
-			if (id2 == 0 && strc2 == "wChicken") {
+			if (silhouetteName == "dChicken")
+			if (id2 == 0 && animalName == "wChicken") {
 				id2 = 1;
 				
 				transform.position = col.transform.position;
@@ -184,8 +184,8 @@ public class CS_dragAnimal : MonoBehaviour {
 				doEffect ();
 			}
 
-			if (strc1 == "dCow")
-			if (id3 == 0 && strc2 == "wCow") {
+			if (silhouetteName == "dCow")
+			if (id3 == 0 && animalName == "wCow") {
 				id3 = 1;
 				
 				transform.position = col.transform.position;
@@ -193,8 +193,8 @@ public class CS_dragAnimal : MonoBehaviour {
 				doEffect ();
 			}
 
-			if (strc1 == "dDog")
-			if (id4 == 0 && strc2 == "wDog") {
+			if (silhouetteName == "dDog")
+			if (id4 == 0 && animalName == "wDog") {
 				id4 = 1;
 				
 				transform.position = col.transform.position;
@@ -202,8 +202,8 @@ public class CS_dragAnimal : MonoBehaviour {
 				doEffect ();
 			}
 
-			if (strc1 == "dDonkey")
-			if (id5 == 0 && strc2 == "wDonkey") {
+			if (silhouetteName == "dDonkey")
+			if (id5 == 0 && animalName == "wDonkey") {
 				id5 = 1;
 				
 				transform.position = col.transform.position;
@@ -211,8 +211,8 @@ public class CS_dragAnimal : MonoBehaviour {
 				doEffect ();
 			}
 
-			if (strc1 == "dDuck")
-			if (id6 == 0 && strc2 == "wDuck") {
+			if (silhouetteName == "dDuck")
+			if (id6 == 0 && animalName == "wDuck") {
 				id6 = 1;
 				
 				transform.position = col.transform.position;
@@ -220,8 +220,8 @@ public class CS_dragAnimal : MonoBehaviour {
 				doEffect ();
 			}
 
-			if (strc1 == "dEmu")
-			if (id7 == 0 && strc2 == "wEmu") {
+			if (silhouetteName == "dEmu")
+			if (id7 == 0 && animalName == "wEmu") {
 				id7 = 1;
 				
 				transform.position = col.transform.position;
@@ -229,8 +229,8 @@ public class CS_dragAnimal : MonoBehaviour {
 				doEffect ();
 			}
 
-			if (strc1 == "dGoat")
-			if (id8 == 0 && strc2 == "wGoat") {
+			if (silhouetteName == "dGoat")
+			if (id8 == 0 && animalName == "wGoat") {
 				id8 = 1;
 				
 				transform.position = col.transform.position;
@@ -238,8 +238,8 @@ public class CS_dragAnimal : MonoBehaviour {
 				doEffect ();
 			}
 
-			if (strc1 == "dGoose")
-			if (id9 == 0 && strc2 == "wGoose") {
+			if (silhouetteName == "dGoose")
+			if (id9 == 0 && animalName == "wGoose") {
 				id9 = 1;
 				
 				transform.position = col.transform.position;
@@ -247,8 +247,8 @@ public class CS_dragAnimal : MonoBehaviour {
 				doEffect ();
 			}
 
-			if (strc1 == "dGPig")
-			if (id10 == 0 && strc2 == "wGPig") {
+			if (silhouetteName == "dGPig")
+			if (id10 == 0 && animalName == "wGPig") {
 				id10 = 1;
 				
 				transform.position = col.transform.position;
@@ -256,8 +256,8 @@ public class CS_dragAnimal : MonoBehaviour {
 				doEffect ();
 			}
 
-			if (strc1 == "dHoneyBee")
-			if (id11 == 0 && strc2 == "wHoneyBee") {
+			if (silhouetteName == "dHoneyBee")
+			if (id11 == 0 && animalName == "wHoneyBee") {
 				id11 = 1;
 				
 				transform.position = col.transform.position;
@@ -265,8 +265,8 @@ public class CS_dragAnimal : MonoBehaviour {
 				doEffect ();
 			}
 			
-			if (strc1 == "dHorse")
-			if (id12 == 0 && strc2 == "wHorse") {
+			if (silhouetteName == "dHorse")
+			if (id12 == 0 && animalName == "wHorse") {
 				id12 = 1;
 				
 				transform.position = col.transform.position;
@@ -274,8 +274,8 @@ public class CS_dragAnimal : MonoBehaviour {
 				doEffect ();
 			}
 			
-			if (strc1 == "dMouse")
-			if (id13 == 0 && strc2 == "wMouse") {
+			if (silhouetteName == "dMouse")
+			if (id13 == 0 && animalName == "wMouse") {
 				id13 = 1;
 				
 				transform.position = col.transform.position;
@@ -283,8 +283,8 @@ public class CS_dragAnimal : MonoBehaviour {
 				doEffect ();
 			}
 
-			if (strc1 == "dPig")
-			if (id14 == 0 && strc2 == "wPig") {
+			if (silhouetteName == "dPig")
+			if (id14 == 0 && animalName == "wPig") {
 				id14 = 1;
 				
 				transform.position = col.transform.position;
@@ -292,8 +292,8 @@ public class CS_dragAnimal : MonoBehaviour {
 				doEffect ();
 			}
 			
-			if (strc1 == "dRabbit")
-			if (id15 == 0 && strc2 == "wRabbit") {
+			if (silhouetteName == "dRabbit")
+			if (id15 == 0 && animalName == "wRabbit") {
 				id15 = 1;
 				
 				transform.position = col.transform.position;
@@ -301,8 +301,8 @@ public class CS_dragAnimal : MonoBehaviour {
 				doEffect ();
 			}
 			
-			if (strc1 == "dRooster")
-			if (id16 == 0 && strc2 == "wRooster") {
+			if (silhouetteName == "dRooster")
+			if (id16 == 0 && animalName == "wRooster") {
 				id16 = 1;
 				
 				transform.position = col.transform.position;
@@ -310,8 +310,8 @@ public class CS_dragAnimal : MonoBehaviour {
 				doEffect ();
 			}
 
-			if (strc1 == "dSheep")
-			if (id17 == 0 && strc2 == "wSheep") {
+			if (silhouetteName == "dSheep")
+			if (id17 == 0 && animalName == "wSheep") {
 				id17 = 1;
 				
 				transform.position = col.transform.position;
@@ -319,8 +319,8 @@ public class CS_dragAnimal : MonoBehaviour {
 				doEffect ();
 			}
 
-			if (strc1 == "dTurkey")
-			if (id18 == 0 && strc2 == "wTurkey") {
+			if (silhouetteName == "dTurkey")
+			if (id18 == 0 && animalName == "wTurkey") {
 				id18 = 1;
 				
 				transform.position = col.transform.position;
@@ -335,94 +335,94 @@ public class CS_dragAnimal : MonoBehaviour {
 	{
 		// On release, any piece not yet matched snaps back to returnPos and plays Sound[3] at half
 		// volume.
-		string strchk = transform.name;
+		string animalName = transform.name;
 
-		if (id1 == 0 && strchk == "wCat") {
+		if (id1 == 0 && animalName == "wCat") {
 			AudioSource.PlayClipAtPoint (Sound[ 3 ], audioTF.transform.position, 0.5f) ;
 			transform.localPosition = returnPos.transform.localPosition ;
 		}
 
-		if (id2 == 0 && strchk == "wChicken") {
+		if (id2 == 0 && animalName == "wChicken") {
 			AudioSource.PlayClipAtPoint (Sound[ 3 ], audioTF.transform.position, 0.5f) ;
 			transform.localPosition = returnPos.transform.localPosition ;
 		}
 
-		if (id3 == 0 && strchk == "wCow") {
+		if (id3 == 0 && animalName == "wCow") {
 			AudioSource.PlayClipAtPoint (Sound[ 3 ], audioTF.transform.position, 0.5f) ;
 			transform.localPosition = returnPos.transform.localPosition ;
 		}
 
-		if (id4 == 0 && strchk == "wDog") {
+		if (id4 == 0 && animalName == "wDog") {
 			AudioSource.PlayClipAtPoint (Sound[ 3 ], audioTF.transform.position, 0.5f) ;
 			transform.localPosition = returnPos.transform.localPosition ;
 		}
 
-		if (id5 == 0 && strchk == "wDonkey") {
+		if (id5 == 0 && animalName == "wDonkey") {
 			AudioSource.PlayClipAtPoint (Sound[ 3 ], audioTF.transform.position, 0.5f) ;
 			transform.localPosition = returnPos.transform.localPosition ;
 		}
 
-		if (id6 == 0 && strchk == "wDuck") {
+		if (id6 == 0 && animalName == "wDuck") {
 			AudioSource.PlayClipAtPoint (Sound[ 3 ], audioTF.transform.position, 0.5f) ;
 			transform.localPosition = returnPos.transform.localPosition ;
 		}
 
-		if (id7 == 0 && strchk == "wEmu") {
+		if (id7 == 0 && animalName == "wEmu") {
 			AudioSource.PlayClipAtPoint (Sound[ 3 ], audioTF.transform.position, 0.5f) ;
 			transform.localPosition = returnPos.transform.localPosition ;
 		}
 
-		if (id8 == 0 && strchk == "wGoat") {
+		if (id8 == 0 && animalName == "wGoat") {
 			AudioSource.PlayClipAtPoint (Sound[ 3 ], audioTF.transform.position, 0.5f) ;
 			transform.localPosition = returnPos.transform.localPosition ;
 		}
 
-		if (id9 == 0 && strchk == "wGoose") {
+		if (id9 == 0 && animalName == "wGoose") {
 			AudioSource.PlayClipAtPoint (Sound[ 3 ], audioTF.transform.position, 0.5f) ;
 			transform.localPosition = returnPos.transform.localPosition ;
 		}
 
-		if (id10 == 0 && strchk == "wGPig") {
+		if (id10 == 0 && animalName == "wGPig") {
 			AudioSource.PlayClipAtPoint (Sound[ 3 ], audioTF.transform.position, 0.5f) ;
 			transform.localPosition = returnPos.transform.localPosition ;
 		}
 
-		if (id11 == 0 && strchk == "wHoneyBee") {
+		if (id11 == 0 && animalName == "wHoneyBee") {
 			AudioSource.PlayClipAtPoint (Sound[ 3 ], audioTF.transform.position, 0.5f) ;
 			transform.localPosition = returnPos.transform.localPosition ;
 		}
 
-		if (id12 == 0 && strchk == "wHorse") {
+		if (id12 == 0 && animalName == "wHorse") {
 			AudioSource.PlayClipAtPoint (Sound[ 3 ], audioTF.transform.position, 0.5f) ;
 			transform.localPosition = returnPos.transform.localPosition ;
 		}
 
-		if (id13 == 0 && strchk == "wMouse") {
+		if (id13 == 0 && animalName == "wMouse") {
 			AudioSource.PlayClipAtPoint (Sound[ 3 ], audioTF.transform.position, 0.5f) ;
 			transform.localPosition = returnPos.transform.localPosition ;
 		}
 
-		if (id14 == 0 && strchk == "wPig") {
+		if (id14 == 0 && animalName == "wPig") {
 			AudioSource.PlayClipAtPoint (Sound[ 3 ], audioTF.transform.position, 0.5f) ;
 			transform.localPosition = returnPos.transform.localPosition ;
 		}
 
-		if (id15 == 0 && strchk == "wRabbit") {
+		if (id15 == 0 && animalName == "wRabbit") {
 			AudioSource.PlayClipAtPoint (Sound[ 3 ], audioTF.transform.position, 0.5f) ;
 			transform.localPosition = returnPos.transform.localPosition ;
 		}
 
-		if (id16 == 0 && strchk == "wRooster") {
+		if (id16 == 0 && animalName == "wRooster") {
 			AudioSource.PlayClipAtPoint (Sound[ 3 ], audioTF.transform.position, 0.5f) ;
 			transform.localPosition = returnPos.transform.localPosition ;
 		}
 
-		if (id17 == 0 && strchk == "wSheep") {
+		if (id17 == 0 && animalName == "wSheep") {
 			AudioSource.PlayClipAtPoint (Sound[ 3 ], audioTF.transform.position, 0.5f) ;
 			transform.localPosition = returnPos.transform.localPosition ;
 		}
 
-		if (id18 == 0 && strchk == "wTurkey") {
+		if (id18 == 0 && animalName == "wTurkey") {
 			AudioSource.PlayClipAtPoint (Sound[ 3 ], audioTF.transform.position, 0.5f) ;
 			transform.localPosition = returnPos.transform.localPosition ;
 		}

@@ -359,7 +359,7 @@ public class CS_DragPuzzle : MonoBehaviour {
 
 	void positionPiece() {
 		// The z of 10 is the distance from the camera at which the screen point is placed.
-		transform.position = Camera.main.ScreenToWorldPoint ( new Vector3 ( x, y, (10.0f) ) );
+		transform.position = Camera.main.ScreenToWorldPoint ( new Vector3 ( x, y, 10.0f ) );
 		transform.localRotation = Quaternion.Euler (0, 0, 0);
 		transform.localScale = new Vector3 (1, 1, 0);
 		sprite.sortingOrder = sortingOrderTop;
